@@ -37,27 +37,6 @@ public class UiManagerfree : MonoBehaviour
     void Update()
     {
         ScoreText.text = "Score: " + Score;
-        // The else-if chain means at most one speed bump runs in a frame.
-        if (Score == TONextLevel1)
-        {
-            levelUp1();
-        }
-        else if (Score == TONextLevel2)
-        {
-            levelUp2();
-        }
-        else if (Score == TONextLevel3)
-        {
-            levelUp3();
-        }
-        else if (Score == TONextLevel4)
-        {
-            levelUp4();
-        }
-        else if (Score == TONextLevel5)
-        {
-            levelUp5();
-        }
     }
     /// <summary>
     /// Each later bump is larger: track +0.01 up to +0.05, rivals +0.3 up to +0.7.
@@ -96,6 +75,27 @@ public class UiManagerfree : MonoBehaviour
         if (!(gameOver))
         {
             Score++;
+            // Checked once a point, when the score moves, so each speed bump runs once.
+            if (Score == TONextLevel1)
+            {
+                levelUp1();
+            }
+            else if (Score == TONextLevel2)
+            {
+                levelUp2();
+            }
+            else if (Score == TONextLevel3)
+            {
+                levelUp3();
+            }
+            else if (Score == TONextLevel4)
+            {
+                levelUp4();
+            }
+            else if (Score == TONextLevel5)
+            {
+                levelUp5();
+            }
         }
     }
     /// <summary>
