@@ -55,6 +55,7 @@ public class Host
     public void Command(string line)
     {
         var words = line.Split(' ');
+        var car = Find("car");
         MonoBehaviour script = Scripts().FirstOrDefault(s => s.GetType().GetMethod(line, Buttons) != null);
         if (words[0] == "wait" && words.Length == 2
             && double.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var seconds))
@@ -64,15 +65,15 @@ public class Host
                 Frame();
             }
         }
-        else if (line == "crash" && Find("car") != null)
+        else if (line == "crash" && car != null)
         {
-            Find("car").SendMessage("OnCollisionEnter2D");
+            car.SendMessage("OnCollisionEnter2D");
             ChangeScene();
             Frame();
         }
         else if (script != null)
         {
-            script.GetType().GetMethod(line, Buttons).Invoke(script, null);
+            Call(script, line);
             if (Application.quit)
             {
                 return;
