@@ -8,7 +8,7 @@ public class UiManager : MonoBehaviour
 {
     public GameObject nana;
     public GameObject car;
-    private AudioSource nano;
+    private AudioSource carAudio;
     private int ScoreToNextLevel2 = 230;
     public Text ScoreText;
     /// <summary>
@@ -21,7 +21,7 @@ public class UiManager : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        nano = car.GetComponent<AudioSource>();
+        carAudio = car.GetComponent<AudioSource>();
         Score = 0;
         // One point every 0.5 s after a 1 s delay, so 230 is reached about 115.5 s in.
         InvokeRepeating("ScoreUpdate", 1f, 0.5f);
@@ -67,13 +67,13 @@ public class UiManager : MonoBehaviour
         {
             Time.timeScale = 0;
             nana.gameObject.SetActive(false);
-            nano.gameObject.SetActive(false);
+            carAudio.gameObject.SetActive(false);
         }
         else if (Time.timeScale == 0)
         {
             Time.timeScale = 1;
             nana.gameObject.SetActive(true);
-            nano.gameObject.SetActive(true);
+            carAudio.gameObject.SetActive(true);
         }
     }
 }

@@ -8,7 +8,7 @@ public class UiManagerScene3Story: MonoBehaviour
 {
     public GameObject nana;
     public GameObject car;
-    private AudioSource nano;
+    private AudioSource carAudio;
     private int ScoreToNextLevel4 = 770;
     public Text ScoreText;
     public static float Score;
@@ -19,7 +19,7 @@ public class UiManagerScene3Story: MonoBehaviour
         // Must equal stage two's exit score so the displayed score continues seamlessly.
         Score = 470;
         InvokeRepeating("ScoreUpdate", 1f, 0.5f);
-        nano = car.GetComponent<AudioSource>();
+        carAudio = car.GetComponent<AudioSource>();
     }
 
     // Update is called once per frame
@@ -55,13 +55,13 @@ public class UiManagerScene3Story: MonoBehaviour
         {
             Time.timeScale = 0;
             nana.gameObject.SetActive(false);
-            nano.gameObject.SetActive(false);
+            carAudio.gameObject.SetActive(false);
         }
         else if (Time.timeScale == 0)
         {
             Time.timeScale = 1;
             nana.gameObject.SetActive(true);
-            nano.gameObject.SetActive(true);
+            carAudio.gameObject.SetActive(true);
         }
     }
 }

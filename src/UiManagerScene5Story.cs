@@ -8,7 +8,7 @@ public class UiManagerScene5Story: MonoBehaviour
 {
     public GameObject nana;
     public GameObject car;
-    private AudioSource nano;
+    private AudioSource carAudio;
     public Text ScoreText;
     public static float Score;
     private bool gameOver;
@@ -19,7 +19,7 @@ public class UiManagerScene5Story: MonoBehaviour
         // Must equal stage four's exit score so the count carries on without a jump.
         Score = 1000;
         InvokeRepeating("ScoreUpdate", 1f, 0.5f);
-        nano = car.GetComponent<AudioSource>();
+        carAudio = car.GetComponent<AudioSource>();
     }
 
     // Update is called once per frame
@@ -46,13 +46,13 @@ public class UiManagerScene5Story: MonoBehaviour
         {
             Time.timeScale = 0;
             nana.gameObject.SetActive(false);
-            nano.gameObject.SetActive(false);
+            carAudio.gameObject.SetActive(false);
         }
         else if (Time.timeScale == 0)
         {
             Time.timeScale = 1;
             nana.gameObject.SetActive(true);
-            nano.gameObject.SetActive(true);
+            carAudio.gameObject.SetActive(true);
         }
     }
 }

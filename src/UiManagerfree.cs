@@ -23,14 +23,14 @@ public class UiManagerfree : MonoBehaviour
 
     public GameObject nana;
     public GameObject car;
-    private AudioSource nano;
+    private AudioSource carAudio;
     // Start is called before the first frame update
     void Start()
     {
         // Reset the static score, which otherwise carries over from the previous run.
         Score = 0;
         InvokeRepeating("ScoreUpdate", 1f, 0.5f);
-        nano = car.GetComponent<AudioSource>();
+        carAudio = car.GetComponent<AudioSource>();
     }
 
     // Update is called once per frame
@@ -107,13 +107,13 @@ public class UiManagerfree : MonoBehaviour
         {
             Time.timeScale = 0;
             nana.gameObject.SetActive(false);
-            nano.gameObject.SetActive(false);
+            carAudio.gameObject.SetActive(false);
         }
         else if (Time.timeScale == 0)
         {
             Time.timeScale = 1;
             nana.gameObject.SetActive(true);
-            nano.gameObject.SetActive(true);
+            carAudio.gameObject.SetActive(true);
         }
     }
 }

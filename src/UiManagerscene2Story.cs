@@ -8,7 +8,7 @@ public class UiManagerscene2Story : MonoBehaviour
 {
     public GameObject nana;
     public GameObject car;
-    private AudioSource nano;
+    private AudioSource carAudio;
     private int ScoreToNextLevel3 = 470;
     public Text ScoreText;
     public static float Score;
@@ -19,7 +19,7 @@ public class UiManagerscene2Story : MonoBehaviour
         // Must match stage one's exit score so the score carries across the scene change.
         Score = 230;
         InvokeRepeating("ScoreUpdate", 1f, 0.5f);
-        nano = car.GetComponent<AudioSource>();
+        carAudio = car.GetComponent<AudioSource>();
     }
 
     // Update is called once per frame
@@ -54,13 +54,13 @@ public class UiManagerscene2Story : MonoBehaviour
         {
             Time.timeScale = 0;
             nana.gameObject.SetActive(false);
-            nano.gameObject.SetActive(false);
+            carAudio.gameObject.SetActive(false);
         }
         else if (Time.timeScale == 0)
         {
             Time.timeScale = 1;
             nana.gameObject.SetActive(true);
-            nano.gameObject.SetActive(true);
+            carAudio.gameObject.SetActive(true);
         }
     }
 }
